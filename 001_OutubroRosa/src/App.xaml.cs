@@ -18,6 +18,7 @@ namespace OutubroRosa
             InitializeComponent();
 
             DependencyService.Register<INavigationService, NavigationService>();
+            DependencyService.Register<IMessageService, MessageService2>();
 
             if (Device.OS == TargetPlatform.Android)
             {
@@ -47,7 +48,7 @@ namespace OutubroRosa
                             Application.Current.MainPage.Navigation.PushAsync(mamografia);
                             Application.Current.MainPage.Navigation.InsertPageBefore(new Views.MainView(), mamografia);
                             break;
-                        case "Exame de Ultrassonografia":
+                        case "Exame de Ultrassom":
                             var ultra = new Views.UltrassonografiaAlertaView();
                             Application.Current.MainPage.Navigation.PushAsync(ultra);
                             Application.Current.MainPage.Navigation.InsertPageBefore(new Views.MainView(), ultra);

@@ -12,7 +12,7 @@ namespace OutubroRosa.Droid
     [Activity(Label = "Outubro Rosa",
               Icon = "@drawable/icon",
               Theme = "@style/MyTheme",
-              MainLauncher = false,
+              MainLauncher = true,
               ScreenOrientation = ScreenOrientation.Portrait,
               ConfigurationChanges = Android.Content.PM.ConfigChanges.ScreenSize | Android.Content.PM.ConfigChanges.Orientation)]
     public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompatActivity

@@ -31,7 +31,7 @@ namespace OutubroRosa.ViewModels.Services
         /// <summary>
         /// Returns a Task; the view models here do not await it.
         /// </summary>
-        Task NavigateTo(AppPages page, object param);
+        Task NavigateTo(AppPages page, object param = null);
         Task Back();
     }
 }

@@ -1,0 +1,21 @@
+using System;
+using SQLite.Net.Attributes;
+
+namespace OutubroRosa.Models.Entities
+{
+    /// <summary>
+    /// Stored row for the next self-exam date.
+    /// </summary>
+    public class AutoExame
+    {
+        [PrimaryKey, AutoIncrement]
+        public int Id { get; set; }
+
+        public DateTime DataProximoExame { get; set; }
+
+        /// <summary>
+        /// Text flag, "S" or "N".
+        /// </summary>
+        public string Alertar { get; set; }
+    }
+}

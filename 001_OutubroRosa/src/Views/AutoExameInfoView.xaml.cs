@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace OutubroRosa.Views
+{
+	public partial class AutoExameInfoView : ContentPage
+	{
+		public AutoExameInfoView()
+		{
+			InitializeComponent();
+		}
+	}
+}

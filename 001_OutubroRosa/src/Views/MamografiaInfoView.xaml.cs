@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace OutubroRosa.Views
+{
+	public partial class MamografiaInfoView : ContentPage
+	{
+		public MamografiaInfoView()
+		{
+			InitializeComponent();
+		}
+	}
+}
