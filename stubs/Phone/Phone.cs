@@ -79,9 +79,9 @@ namespace Stubs
                             ((View)element).GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped((View)element);
                         break;
                     case "set":
-                        var name = argument.Split(' ')[0];
-                        var picker = (DatePicker)Elements(Page).First(e => e.StyleId == name);
-                        picker.Date = DateTime.ParseExact(argument.Split(' ')[1], "yyyy-MM-dd", CultureInfo.InvariantCulture);
+                        var parts = argument.Split(' ');
+                        var picker = (DatePicker)Elements(Page).First(e => e.StyleId == parts[0]);
+                        picker.Date = DateTime.ParseExact(parts[1], "yyyy-MM-dd", CultureInfo.InvariantCulture);
                         break;
                     case "back":
                         Application.Current.MainPage.SendBackButtonPressed();

@@ -19,10 +19,13 @@ namespace SQLite.Net
         public new CreateTableResult CreateTable<T>(CreateFlags createFlags = CreateFlags.None)
         {
             var id = typeof(T).GetProperty("Id");
-            if (id != null && id.IsDefined(typeof(Attributes.PrimaryKeyAttribute), false))
-                createFlags |= CreateFlags.ImplicitPK;
-            if (id != null && id.IsDefined(typeof(Attributes.AutoIncrementAttribute), false))
-                createFlags |= CreateFlags.AutoIncPK;
+            if (id != null)
+            {
+                if (id.IsDefined(typeof(Attributes.PrimaryKeyAttribute), false))
+                    createFlags |= CreateFlags.ImplicitPK;
+                if (id.IsDefined(typeof(Attributes.AutoIncrementAttribute), false))
+                    createFlags |= CreateFlags.AutoIncPK;
+            }
             return base.CreateTable<T>(createFlags);
         }
     }
