@@ -73,7 +73,7 @@ namespace OutubroRosa.ViewModels
 		public void Alert()
 		{
 
-			// Flips in memory even with no record, in which case the choice is not persisted.
+			// With no record there is no date to remind of: the bell stays off.
 			this.Alertar = !Alertar;
 
 			using (ModelAutoExame model = new ModelAutoExame())
@@ -83,6 +83,11 @@ namespace OutubroRosa.ViewModels
                 {
                     auto.Alertar = Alertar ? "S" : "N";
                     model.Update(auto);
+                }
+                else
+                {
+                    this.Alertar = false;
+                    return;
                 }
 			}
 

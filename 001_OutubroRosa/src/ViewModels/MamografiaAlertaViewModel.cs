@@ -77,8 +77,7 @@ namespace OutubroRosa.ViewModels
 		public void Alert()
 		{
 
-			// The flag flips in memory even when no record exists; the choice is then shown but
-			// not saved.
+			// With no record there is no date to remind of: the bell stays off.
 			this.Alertar = !Alertar;
 
 			using (ModelMamografia model = new ModelMamografia())
@@ -88,6 +87,11 @@ namespace OutubroRosa.ViewModels
                 {
                     mamg.Alertar = Alertar ? "S" : "N";
                     model.Update(mamg);
+                }
+                else
+                {
+                    this.Alertar = false;
+                    return;
                 }
 			}
 

@@ -77,7 +77,7 @@ namespace OutubroRosa.ViewModels
 		public void Alert()
 		{
 
-			// Flips in memory even with no record, so then the choice is shown but not saved.
+			// With no record there is no date to remind of: the bell stays off.
 			this.Alertar = !Alertar;
 
 			using (ModelUltrassonografia model = new ModelUltrassonografia())
@@ -87,6 +87,11 @@ namespace OutubroRosa.ViewModels
                 {
                     usg.Alertar = Alertar ? "S" : "N";
                     model.Update(usg);
+                }
+                else
+                {
+                    this.Alertar = false;
+                    return;
                 }
 			}
 
