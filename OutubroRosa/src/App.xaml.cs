@@ -10,10 +10,10 @@ namespace OutubroRosa
 		public static bool flag = false;
 
         /// <summary>
-        /// On Android with hasNotification set, a[0] is the notification title that picks the page
-        /// and a[1] is the tip text passed to DicaView; a is not read otherwise.
+        /// On Android with hasNotification set, notification[0] is the notification title that picks
+        /// the page and notification[1] is the tip text passed to DicaView; it is not read otherwise.
         /// </summary>
-        public App(bool hasNotification, string[] a)
+        public App(bool hasNotification, string[] notification)
         {
             InitializeComponent();
 
@@ -34,10 +34,10 @@ namespace OutubroRosa
 
                     // Cases must match the notification titles exactly; any other title pushes
                     // nothing.
-                    switch (a[0])
+                    switch (notification[0])
                     {
                         case "Dica de Saúde":
-                            var dica = new Views.DicaView(a[1]);
+                            var dica = new Views.DicaView(notification[1]);
                             // Push comes first because InsertPageBefore needs the target page
                             // already on the stack.
                             Application.Current.MainPage.Navigation.PushAsync(dica);
