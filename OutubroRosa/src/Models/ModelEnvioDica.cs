@@ -29,9 +29,7 @@ namespace OutubroRosa.Models
 
         public int Count()
         {
-            var query = _conexao.Table<EnvioDica>().Count();
-
-            return query;
+            return _conexao.Table<EnvioDica>().Count();
         }
 
         /// <summary>

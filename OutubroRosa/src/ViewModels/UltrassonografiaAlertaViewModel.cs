@@ -66,8 +66,7 @@ namespace OutubroRosa.ViewModels
 
 		public void Call()
 		{
-			var num = _config.CallNumber;
-			_callService.CallTo(num);
+			_callService.CallTo(_config.CallNumber);
 		}
 
 
