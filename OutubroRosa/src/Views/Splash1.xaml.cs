@@ -2,11 +2,10 @@ using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using System.CodeDom.Compiler;
 
 namespace OutubroRosa.Views
 {
-	public class Splash1 : ContentPage
+	public partial class Splash1 : ContentPage
 	{
 		public Splash1 ()
 		{
@@ -20,17 +19,17 @@ namespace OutubroRosa.Views
 			LoadSecondScreen();
 		}
 
-		public async System.Threading.Tasks.Task LoadSecondScreen()
+		public async Task LoadSecondScreen()
 		{  
-			await System.Threading.Tasks.Task.Run(async() => {
+			await Task.Run(async() => {
 
 				if (Device.OS == TargetPlatform.Android) {
 
-					await System.Threading.Tasks.Task.Delay(3000);
+					await Task.Delay(3000);
 
 				} else {
 
-					await System.Threading.Tasks.Task.Delay(1000);	 
+					await Task.Delay(1000);	 
 
 				}
 
@@ -39,11 +38,6 @@ namespace OutubroRosa.Views
 				Device.BeginInvokeOnMainThread(() => this.Navigation.PushAsync(new Splash2(), false));
 
 			});
-		}
-
-		private void InitializeComponent ()
-		{
-			this.LoadFromXaml (typeof(Splash1));
 		}
 	}
 }

@@ -2,11 +2,10 @@ using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using System.CodeDom.Compiler;
 
 namespace OutubroRosa.Views
 {
-	public class Splash2 : ContentPage
+	public partial class Splash2 : ContentPage
 	{
 		public Splash2 ()
 		{
@@ -19,11 +18,11 @@ namespace OutubroRosa.Views
 			LoadMainView();
 		}
 
-		public async System.Threading.Tasks.Task LoadMainView()
+		public async Task LoadMainView()
 		{  
-			await System.Threading.Tasks.Task.Run(async() => {
+			await Task.Run(async() => {
 
-				await System.Threading.Tasks.Task.Delay(3000);
+				await Task.Delay(3000);
 
 				// The delay finishes off the UI thread, so the push is sent to the main thread.
 				Device.BeginInvokeOnMainThread(() => 
@@ -34,11 +33,6 @@ namespace OutubroRosa.Views
 					});					
 
 			});
-		}
-
-		private void InitializeComponent ()
-		{
-			this.LoadFromXaml (typeof(Splash2));
 		}
 	}
 }
